@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Reflection;
@@ -30,9 +31,8 @@ namespace DocExp.PreviewControls
 			Guid g = Guid.NewGuid();
 			ConvertDocument(g, path);
 			Url = new Uri(
-				Environment.GetFolderPath(
-				Environment.SpecialFolder.InternetCache) + 
-				g.ToString() + @".html");
+				Path.Combine(Path.GetTempPath(),
+				g.ToString() + @".html"));
 		}
 		#endregion
 
@@ -78,9 +78,8 @@ namespace DocExp.PreviewControls
 					oMissing,
 					oMissing,
 					oMissing);            		
-				string filepath = Environment.GetFolderPath(
-									Environment.SpecialFolder.InternetCache) + 
-									g.ToString() + @".html";
+				string filepath = Path.Combine(Path.GetTempPath(),
+									g.ToString() + @".html");
 				object fi = filepath;
 				object ef = Excel.XlFileFormat.xlHtml;
 				oWB.SaveAs(fi,ef,oMissing,oMissing,oMissing,oMissing,Excel.XlSaveAsAccessMode.xlExclusive,oMissing,oMissing,oMissing,oMissing,oMissing);

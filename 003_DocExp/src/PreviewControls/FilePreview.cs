@@ -77,6 +77,7 @@ namespace DocExp.PreviewControls
 		{
 			Label label = new Label();
 			label.Text = "Preview not Available";
+			label.AutoSize = true;
 			label.BackColor = Color.Transparent;
 			return label;
 		}
@@ -162,6 +163,7 @@ namespace DocExp.PreviewControls
 					}
 					catch(Exception ex)
 					{
+						targetControl.Controls.Remove((Control)preview);
 						targetControl.Controls.Add(NoPreview());
 						throw ex;
 					}

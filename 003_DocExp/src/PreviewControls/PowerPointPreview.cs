@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using PPT = Microsoft.Office.Interop.PowerPoint;
 using System.Threading;
 using System.Globalization;
@@ -27,9 +28,8 @@ namespace DocExp.PreviewControls
 		{
 			Guid g = Guid.NewGuid();
 			ConvertDocument(g, path);
-			Url = new Uri(Environment.GetFolderPath(
-				Environment.SpecialFolder.InternetCache) + 
-				g.ToString() + @".html");
+			Url = new Uri(Path.Combine(Path.GetTempPath(),
+				g.ToString() + @".html"));
 		}
 		#endregion
 
@@ -62,9 +62,8 @@ namespace DocExp.PreviewControls
 					Microsoft.Office.Core.MsoTriState.msoFalse,
 					Microsoft.Office.Core.MsoTriState.msoFalse,
 					Microsoft.Office.Core.MsoTriState.msoFalse);
-				string filepath = Environment.GetFolderPath(
-									Environment.SpecialFolder.InternetCache) + 
-									g.ToString() + @".html";
+				string filepath = Path.Combine(Path.GetTempPath(),
+									g.ToString() + @".html");
 				oPRS.SaveAs(filepath, PPT.PpSaveAsFileType.ppSaveAsHTML,Microsoft.Office.Core.MsoTriState.msoFalse);
 			}
 			finally

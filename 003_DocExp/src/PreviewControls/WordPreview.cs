@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Word=Microsoft.Office.Interop.Word;
 using System.Reflection;
 using DocExp.Interfaces;
@@ -25,9 +26,8 @@ namespace DocExp.PreviewControls
 			Guid g = Guid.NewGuid();
 			ConvertDocument(g, path);
 			Url = new Uri(
-				Environment.GetFolderPath(
-				Environment.SpecialFolder.InternetCache) + 
-				g.ToString() + @".html");
+				Path.Combine(Path.GetTempPath(),
+				g.ToString() + @".html"));
 		}
 		#endregion
 		#region Methods
@@ -69,9 +69,8 @@ namespace DocExp.PreviewControls
 							  ref oMissing,
 							  ref oMissing);
 				
-				string filepath = Environment.GetFolderPath(
-					Environment.SpecialFolder.InternetCache) + 
-					g.ToString() + @".html";
+				string filepath = Path.Combine(Path.GetTempPath(),
+					g.ToString() + @".html");
 				
 				object fn = filepath;
 				
