@@ -15,7 +15,6 @@ namespace Tests
     public class DocExpTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "docexp-tests-" + Guid.NewGuid());
-        private readonly string _currentDirectory = Directory.GetCurrentDirectory();
 
         public DocExpTests()
         {
@@ -24,7 +23,6 @@ namespace Tests
 
         public void Dispose()
         {
-            Directory.SetCurrentDirectory(_currentDirectory);
             Directory.Delete(_folder, true);
         }
 
@@ -93,9 +91,16 @@ namespace Tests
         [Fact]
         public void HtmlPreviewOpensTheFileByItsAbsolutePath()
         {
-            Directory.SetCurrentDirectory(_folder);
-            MakeFile("page.htm", "<p>page</p>");
-            Assert.IsType<HtmlPreview>(PreviewOf("page.htm"));
+            string name = "page-" + Guid.NewGuid() + ".htm";
+            File.WriteAllText(name, "<p>page</p>");
+            try
+            {
+                Assert.IsType<HtmlPreview>(PreviewOf(name));
+            }
+            finally
+            {
+                File.Delete(name);
+            }
         }
 
         [Fact]
