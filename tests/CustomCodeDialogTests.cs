@@ -14,7 +14,7 @@ namespace Tests
 {
     public class CustomCodeDialogTests : IDisposable
     {
-        private const string Database = "ICD10-tests.db";
+        private const string Database = "ICD10.db";
         private readonly List<string> _boxes = new List<string>();
         private readonly Queue<string> _answers = new Queue<string>();
         private readonly Timer _answerer = new Timer();

@@ -12,7 +12,9 @@ namespace BioToolsDLL
         private static SqliteConnection Open()
         {
             SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder();
-            builder.DataSource = ConfigurationManager.AppSettings["DatabaseFile"];
+            // the program's own App.config, wherever the program is loaded from
+            Configuration configuration = ConfigurationManager.OpenExeConfiguration(typeof(DataIntel).Assembly.Location);
+            builder.DataSource = configuration.AppSettings.Settings["DatabaseFile"].Value;
             builder.FailIfMissing = true;
             SqliteConnection connection = new SqliteConnection(builder.ConnectionString);
             connection.Open();
