@@ -17,6 +17,7 @@ namespace Tests
         private const string Database = "ICD10.db";
         private readonly List<string> _boxes = new List<string>();
         private readonly Queue<string> _answers = new Queue<string>();
+        private readonly List<Form> _answered = new List<Form>();
         private readonly Timer _answerer = new Timer();
 
         public CustomCodeDialogTests()
@@ -25,20 +26,17 @@ namespace Tests
             DataIntel.ExecuteNonQuery(File.ReadAllText("tblCustomCodes.sql"));
             DataIntel.ExecuteNonQuery("INSERT INTO tblCustomCodes VALUES (7, 'A00.0', 'Cholera', 'ICD10', 12.5, 'Infectious diseases', 'Intestinal', 1, 'Note')");
             DataIntel.ExecuteNonQuery("INSERT INTO tblCustomCodes VALUES (8, 'B01', 'Varicella', 'ICD10', NULL, 'Viral', 'Skin', 0, '')");
-            // answers each message box with the next button, as a person would, and writes down what it said
+            // answers each message box with the next button's result, and writes down what it said
+            // (Mono's message box is a MessageBoxForm that keeps its text in msgbox_text)
             _answerer.Interval = 50;
             _answerer.Tick += delegate
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && !f.Disposing).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).Except(_answered).ToList())
                 {
+                    _answered.Add(box);
                     string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                     _boxes.Add(box.Text + ": " + text.Trim());
-                    if (_answers.Count == 0)
-                        box.Close();
-                    else
-                        box.Controls.OfType<Button>().First(b => b.Text == _answers.Peek()).PerformClick();
-                    if (_answers.Count > 0)
-                        _answers.Dequeue();
+                    box.DialogResult = _answers.Count == 0 ? DialogResult.Cancel : (DialogResult)Enum.Parse(typeof(DialogResult), _answers.Dequeue());
                 }
             };
             _answerer.Start();
