@@ -125,6 +125,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ASaveThatFailsKeepsTheDialogAndItsEdits()
+        {
+            XtraCustomCodeDetails dialog = Open("A00.0");
+            Field<TextEdit>(dialog, "textDescription").Text = "Cholera, other";
+            File.Delete(Database);
+            _answers.Enqueue("OK");
+            Field<SimpleButton>(dialog, "btnSave").PerformClick();
+
+            Assert.StartsWith(PrivateBrandDetails.ApplicationName + ": Error: ", Assert.Single(_boxes));
+            Assert.False(dialog.IsDisposed);
+            Assert.Equal("Favorites Library... (Unsaved)", dialog.Text);
+            Assert.Equal("Cholera, other", Field<TextEdit>(dialog, "textDescription").Text);
+            dialog.Dispose();
+        }
+
+        [Fact]
         public void ClosingWithUnsavedChangesAsks()
         {
             foreach (string answer in new[] { "Yes", "No", "Cancel" })

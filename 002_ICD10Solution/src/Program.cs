@@ -9,10 +9,7 @@ namespace ICD10Solution
         [STAThread]
         private static void Main(string[] args)
         {
-            XtraCustomCodeDetails dialog = new XtraCustomCodeDetails(args[0]);
-            // the dialog closes itself when its record can't be loaded
-            if (!dialog.IsDisposed)
-                Application.Run(dialog);
+            Application.Run(new XtraCustomCodeDetails(args[0]));
         }
     }
 }

@@ -122,7 +122,7 @@ namespace ICD10Solution
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, BioToolsDLL.PrivateBrandDetails.ApplicationName);
-                base.Close();
+                base.Shown += delegate { base.Close(); };
             }
         }
         public bool IsRecordSaved()
@@ -143,7 +143,10 @@ namespace ICD10Solution
             switch (dialogResult)
             {
                 case DialogResult.Yes:
-                    this.Save();
+                    if (!this.Save())
+                    {
+                        return false;
+                    }
                     this._isDirty = false;
                     base.DialogResult = DialogResult.OK;
                     base.Dispose();
@@ -155,7 +158,7 @@ namespace ICD10Solution
                     return false;
             }
         }
-        private void Save()
+        private bool Save()
         {
             int num = BioToolsDLL.Utilities.checkedValueInt(this.checkEdit1.Checked.ToString());
             string text = "";
@@ -219,7 +222,7 @@ namespace ICD10Solution
 					"', [Type] = '",
 					text7,
 					"', [Fee] = ",
-					this.textEditFee.EditValue,
+					Convert.ToString(this.textEditFee.EditValue, System.Globalization.CultureInfo.InvariantCulture),
 					", [Level1] = '",
 					text9,
 					"', [Level2] = '",
@@ -232,10 +235,12 @@ namespace ICD10Solution
 					num2
 				}));
                 XtraMessageBox.Show("Modifications Saved!  ", BioToolsDLL.PrivateBrandDetails.ApplicationName);
+                return true;
             }
             catch (Exception ex3)
             {
                 XtraMessageBox.Show("Error: " + ex3.Message, BioToolsDLL.PrivateBrandDetails.ApplicationName);
+                return false;
             }
         }
         private void btnSave_Click(object sender, EventArgs e)
