@@ -109,7 +109,15 @@ namespace Tests
             string path = Path.Combine(_folder, "picture.gif");
             using (Bitmap bitmap = new Bitmap(5, 3))
                 bitmap.Save(path, ImageFormat.Gif);
-            Assert.Equal(new Size(5, 3), ((ImagePreview)PreviewOf(path)).Image.Size);
+            ImagePreview preview = (ImagePreview)PreviewOf(path);
+            Image first = preview.Image;
+            Assert.Equal(new Size(5, 3), first.Size);
+            // a disposed image has let go of its file and memory, and no longer tells its size
+            preview.Preview(path);
+            Assert.Throws<ArgumentException>(() => first.Width);
+            Image second = preview.Image;
+            preview.FindForm().Dispose();
+            Assert.Throws<ArgumentException>(() => second.Width);
         }
 
         [Fact]
@@ -135,6 +143,7 @@ namespace Tests
                 Assert.Equal("some notes", preview.Text);
                 Assert.True(preview.ReadOnly);
             }
+            Assert.Equal("some notes", PreviewOf(MakeFile("notes.rtf", @"{\rtf1\ansi some {\b notes}}")).Text);
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace DocExp.PreviewControls
 
         /// <summary>
         /// Method to preview a text document(extensions - txt, rtf)
-        /// using the RichTextBox control.
+        /// using the RichTextBox control; an rtf file shows formatted.
         /// </summary>
         /// <param name="path">Path of the text document to be shown.</param>
         public void Preview(string path)
@@ -28,7 +28,10 @@ namespace DocExp.PreviewControls
             using (StreamReader sr = new StreamReader(path))
             {
                 string str = sr.ReadToEnd();
-                this.Text = str;
+                if (string.Equals(Path.GetExtension(path), ".rtf", System.StringComparison.OrdinalIgnoreCase))
+                    this.Rtf = str;
+                else
+                    this.Text = str;
             }
         }
 
