@@ -60,6 +60,7 @@ namespace DevExpress.XtraEditors
 
         public void BeginInit()
         {
+            // a setting takes effect as it is set: nothing waits for EndInit
         }
 
         public void EndInit()
@@ -245,6 +246,7 @@ namespace DevExpress.XtraEditors
 
         public void BeginInit()
         {
+            // a setting takes effect as it is set: nothing waits for EndInit
         }
 
         public void EndInit()

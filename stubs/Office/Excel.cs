@@ -30,6 +30,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Quit()
         {
+            // each SaveAs runs its own soffice, which has ended when SaveAs returns: nothing is left to close
         }
     }
 

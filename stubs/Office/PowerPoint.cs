@@ -28,6 +28,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 
         public void Quit()
         {
+            // each SaveAs runs its own soffice, which has ended when SaveAs returns: nothing is left to close
         }
     }
 

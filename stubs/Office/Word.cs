@@ -18,6 +18,7 @@ namespace Microsoft.Office.Interop.Word
 
         public void Quit(ref object saveChanges, ref object originalFormat, ref object routeDocument)
         {
+            // each SaveAs runs its own soffice, which has ended when SaveAs returns: nothing is left to close
         }
     }
 

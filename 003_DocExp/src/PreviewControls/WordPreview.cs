@@ -17,7 +17,7 @@ namespace DocExp.PreviewControls
 		/// <summary>
 		/// Method to display a word document using the Webbrowser control.
 		/// As the webbrowser can show only a document in html format so
-		/// a given word document is first saved as an html doc in cache and then
+		/// a given word document is first saved as an html doc in the temporary folder and then
 		/// the browser is set to view the created html document.
 		/// </summary>
 		/// <param name="path">Complete filepath of a word document to be seen.</param>
