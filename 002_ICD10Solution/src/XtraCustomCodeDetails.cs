@@ -160,86 +160,60 @@ namespace ICD10Solution
         }
         private bool Save()
         {
-            int num = BioToolsDLL.Utilities.checkedValueInt(this.checkEdit1.Checked.ToString());
-            string text = "";
-            int num2 = 0;
+            int validation = BioToolsDLL.Utilities.checkedValueInt(this.checkEdit1.Checked.ToString());
+            int idNum = 0;
             try
             {
-                text = this.TextIDNum.Text;
-                num2 = int.Parse(text);
+                idNum = int.Parse(this.TextIDNum.Text);
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show("Error: " + ex.Message, BioToolsDLL.PrivateBrandDetails.ApplicationName);
                 base.Close();
             }
-            string text2 = "";
-            string text3 = "";
+            string code = "";
             try
             {
-                text2 = this.TextCode.Text;
-                text3 = text2.Replace("'", "");
+                code = this.TextCode.Text.Replace("'", "");
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                XtraMessageBox.Show("Error: " + ex2.Message, BioToolsDLL.PrivateBrandDetails.ApplicationName);
+                XtraMessageBox.Show("Error: " + ex.Message, BioToolsDLL.PrivateBrandDetails.ApplicationName);
                 base.Close();
             }
-            string text4 = "";
-            string text5 = "";
-            string text6 = "";
-            string text7 = "";
-            string text8 = "";
-            string text9 = "";
-            string text10 = "";
-            string text11 = "";
-            string text12 = "";
-            string text13 = "";
+            string description = "";
+            string type = "";
+            string level1 = "";
+            string level2 = "";
+            string customInfo1 = "";
             try
             {
-                text4 = this.textDescription.Text;
-                text5 = text4.Replace("'", "");
-                text6 = this.textEditType.Text;
-                text7 = text6.Replace("'", "").Replace("/", "").Replace("\\", "");
-                text8 = this.textLevelA.Text;
-                text9 = text8.Replace("'", "");
-                text10 = this.textLevelB.Text;
-                text11 = text10.Replace("'", "");
-                text12 = this.textCustom.Text;
-                text13 = text12.Replace("'", "");
+                description = this.textDescription.Text.Replace("'", "");
+                type = this.textEditType.Text.Replace("'", "").Replace("/", "").Replace("\\", "");
+                level1 = this.textLevelA.Text.Replace("'", "");
+                level2 = this.textLevelB.Text.Replace("'", "");
+                customInfo1 = this.textCustom.Text.Replace("'", "");
             }
             catch
             {
             }
             try
             {
-                BioToolsDLL.DataIntel.ExecuteNonQuery(string.Concat(new object[]
-				{
-					"UPDATE [tblCustomCodes] SET [Code] = '",
-					text3,
-					"', [Description] = '",
-					text5,
-					"', [Type] = '",
-					text7,
-					"', [Fee] = ",
-					Convert.ToString(this.textEditFee.EditValue, System.Globalization.CultureInfo.InvariantCulture),
-					", [Level1] = '",
-					text9,
-					"', [Level2] = '",
-					text11,
-					"', [Validation] = ",
-					num,
-					", CustomInfo1 = '",
-					text13,
-					"' WHERE [IDNum] = ",
-					num2
-				}));
+                BioToolsDLL.DataIntel.ExecuteNonQuery("UPDATE [tblCustomCodes] SET [Code] = '" + code
+                    + "', [Description] = '" + description
+                    + "', [Type] = '" + type
+                    + "', [Fee] = " + Convert.ToString(this.textEditFee.EditValue, System.Globalization.CultureInfo.InvariantCulture)
+                    + ", [Level1] = '" + level1
+                    + "', [Level2] = '" + level2
+                    + "', [Validation] = " + validation
+                    + ", CustomInfo1 = '" + customInfo1
+                    + "' WHERE [IDNum] = " + idNum);
                 XtraMessageBox.Show("Modifications Saved!  ", BioToolsDLL.PrivateBrandDetails.ApplicationName);
                 return true;
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
-                XtraMessageBox.Show("Error: " + ex3.Message, BioToolsDLL.PrivateBrandDetails.ApplicationName);
+                XtraMessageBox.Show("Error: " + ex.Message, BioToolsDLL.PrivateBrandDetails.ApplicationName);
                 return false;
             }
         }
