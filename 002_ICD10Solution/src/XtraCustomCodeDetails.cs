@@ -70,7 +70,7 @@ namespace ICD10Solution
             }
             this.checkEdit1.Text = "Non Valid!";
         }
-        private void FromValueChanged(object sender, EventArgs e)
+        private void FormValueChanged(object sender, EventArgs e)
         {
             if (!this._preventDirty)
             {
@@ -310,12 +310,12 @@ namespace ICD10Solution
             this.TextCode.Properties.Appearance.Options.UseFont = true;
             this.TextCode.Size = new Size(111, 20);
             this.TextCode.TabIndex = 1;
-            this.TextCode.EditValueChanged += new EventHandler(this.FromValueChanged);
+            this.TextCode.EditValueChanged += new EventHandler(this.FormValueChanged);
             this.textDescription.Location = new Point(80, 55);
             this.textDescription.Name = "textDescription";
             this.textDescription.Size = new Size(519, 20);
             this.textDescription.TabIndex = 3;
-            this.textDescription.EditValueChanged += new EventHandler(this.FromValueChanged);
+            this.textDescription.EditValueChanged += new EventHandler(this.FormValueChanged);
             this.btnSave.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.btnSave.Appearance.Options.UseFont = true;
             this.btnSave.Enabled = false;
@@ -336,17 +336,17 @@ namespace ICD10Solution
             this.checkEdit1.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Style13;
             this.checkEdit1.Size = new Size(88, 22);
             this.checkEdit1.TabIndex = 2;
-            this.checkEdit1.EditValueChanged += new EventHandler(this.FromValueChanged);
+            this.checkEdit1.EditValueChanged += new EventHandler(this.FormValueChanged);
             this.textLevelA.Location = new Point(80, 81);
             this.textLevelA.Name = "textLevelA";
             this.textLevelA.Size = new Size(519, 20);
             this.textLevelA.TabIndex = 4;
-            this.textLevelA.EditValueChanged += new EventHandler(this.FromValueChanged);
+            this.textLevelA.EditValueChanged += new EventHandler(this.FormValueChanged);
             this.textLevelB.Location = new Point(80, 107);
             this.textLevelB.Name = "textLevelB";
             this.textLevelB.Size = new Size(519, 20);
             this.textLevelB.TabIndex = 5;
-            this.textLevelB.EditValueChanged += new EventHandler(this.FromValueChanged);
+            this.textLevelB.EditValueChanged += new EventHandler(this.FormValueChanged);
             this.groupControl1.Controls.Add(this.textCustom);
             this.groupControl1.Controls.Add(this.TextIDNum);
             this.groupControl1.Controls.Add(this.labelControl7);
@@ -374,7 +374,7 @@ namespace ICD10Solution
             this.textCustom.Name = "textCustom";
             this.textCustom.Size = new Size(519, 145);
             this.textCustom.TabIndex = 10;
-            this.textCustom.EditValueChanged += new EventHandler(this.FromValueChanged);
+            this.textCustom.EditValueChanged += new EventHandler(this.FormValueChanged);
             this.TextIDNum.Location = new Point(17, 189);
             this.TextIDNum.Name = "TextIDNum";
             this.TextIDNum.Properties.Appearance.ForeColor = Color.FromArgb(32, 31, 53);
@@ -435,14 +435,14 @@ namespace ICD10Solution
             this.textEditFee.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditFee.Size = new Size(111, 20);
             this.textEditFee.TabIndex = 1;
-            this.textEditFee.EditValueChanged += new EventHandler(this.FromValueChanged);
+            this.textEditFee.EditValueChanged += new EventHandler(this.FormValueChanged);
             this.textEditType.Location = new Point(376, 29);
             this.textEditType.Name = "textEditType";
             this.textEditType.Properties.Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.textEditType.Properties.Appearance.Options.UseFont = true;
             this.textEditType.Size = new Size(111, 20);
             this.textEditType.TabIndex = 1;
-            this.textEditType.EditValueChanged += new EventHandler(this.FromValueChanged);
+            this.textEditType.EditValueChanged += new EventHandler(this.FormValueChanged);
             base.AcceptButton = this.btnSave;
             base.ClientSize = new Size(613, 324);
             base.Controls.Add(this.groupControl1);
