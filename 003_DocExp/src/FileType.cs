@@ -137,8 +137,7 @@ namespace DocExp
 		/// <returns>FileType of the file.</returns>
 		public static Enums.FileTypes GetFileType(string fileName)
 		{
-			string path = fileName;
-			List<string> splittedFileName = new List<string>(path.Split('.'));
+			List<string> splittedFileName = new List<string>(fileName.Split('.'));
 			int index = splittedFileName.Count - 1;
 			List<string> allowedFileExtensions =
 				new List<string>(
